@@ -44,7 +44,7 @@ namespace DailyMemo
 		private bool init;
 		private bool timer_enable;
 		private bool rtf;
-		private ToolCal cal;
+		private FormToolCal cal;
 		private int search_param_year;
 		private SearchDirection _eSearchParam_SD;
 		private System.DateTime _dtSearchParam_temp_date;
@@ -125,12 +125,12 @@ namespace DailyMemo
 			use = (1== (int)Save_Reg.GetValue("colortool",(object)(1)));
 			ColorTool.Visible = use;
 
-			// Missing colors default to 0, transparent black, for the foreground slots, and to -1,
+			// Missing colors default to opaque black for the foreground slots, and to -1,
 			// opaque white, for the background slots.
-			toolStripForeCollor1.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor1",(object)(0)));
-			toolStripForeCollor2.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor2",(object)(0)));
-			toolStripForeCollor3.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor3",(object)(0)));
-			toolStripForeCollor9.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor9",(object)(0)));
+			toolStripForeCollor1.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor1",(object)(-16777216)));
+			toolStripForeCollor2.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor2",(object)(-16777216)));
+			toolStripForeCollor3.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor3",(object)(-16777216)));
+			toolStripForeCollor9.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor9",(object)(-16777216)));
 			toolStripBackCollor1.BackColor = Color.FromArgb((int)Save_Reg.GetValue("backcolor1",(object)(-1)));
 			toolStripBackCollor2.BackColor = Color.FromArgb((int)Save_Reg.GetValue("backcolor2",(object)(-1)));
 			toolStripBackCollor3.BackColor = Color.FromArgb((int)Save_Reg.GetValue("backcolor3",(object)(-1)));
@@ -199,7 +199,7 @@ namespace DailyMemo
 				}
 			}
 
-			cal = new ToolCal();
+			cal = new FormToolCal();
 			cal.Owner = this;
 			cal._fa = this;
 			dispcal = (int)Save_Reg.GetValue("Cal",(object)(1));
@@ -365,11 +365,9 @@ namespace DailyMemo
 				richTextBox1.Text = "";
 			}
 			finally{
-				while(!change_text)Application.DoEvents();
-				// Setting Rtf or Text above raises TextChanged, which sets change_text. The loop
-				// pumps messages until that flag appears, then clears it, so a freshly loaded day
-				// does not count as an edit and autosave does not rewrite it. If a change here
-				// stops raising TextChanged, this loop never exits.
+				// Setting Rtf or Text above may raise TextChanged, which sets change_text. It is
+				// cleared here, so a freshly loaded day does not count as an edit and autosave does
+				// not rewrite it.
 				change_text = false;
 				timer_enable = true;
 			}
@@ -1299,8 +1297,7 @@ namespace DailyMemo
 					Thread.Sleep(100);
 				}while(!(bool)frm.richTextBox1.Invoke(check_focus));
 			}
-			wWaitWindow.Visible = false;
-			wWaitWindow.Hide();
+			frm.Invoke(new MethodInvoker(wWaitWindow.Hide));
 		}
 		private void SessionEnd(Form1 frm){
 			switch(multi_mode){
@@ -1336,11 +1333,6 @@ namespace DailyMemo
 				default:
 					break;
 			}
-		}
-
-		private void menuPrintTest_Click(object sender, System.EventArgs e) {
-			Form2 testfrm = new Form2();
-			testfrm.ShowDialog();
 		}
 
 		private void menuPageSetting_Click(object sender, System.EventArgs e) {
@@ -1382,6 +1374,10 @@ namespace DailyMemo
 
 
 		#region アプリケーションのメイン エントリ ポイント
+		[STAThread]
+		static void Main() {
+			Application.Run(new Form1());
+		}
 
 		/// <summary>
 		/// 使用されているリソースに後処理を実行します。

@@ -12,7 +12,7 @@ namespace DailyMemo
         internal System.Windows.Forms.MonthCalendar monthCalendar1;
 
         bool init_flag;
-		FormMain fa;
+		Form1 fa;
 		public bool change_event;
 		DateTime DispedDate, boldedDate;
 
@@ -80,7 +80,7 @@ namespace DailyMemo
             DispedDate = monthCalendar1.SelectionStart;
 		}
 
-		public FormMain _fa
+		public Form1 _fa
 		{
 			set { fa = value; }
 		}
