@@ -42,17 +42,17 @@ namespace DailyMemo
 			// 
 			// radioUp
 			// 
-			this.radioUp.AutoSize = true;
 			this.radioUp.Location = new System.Drawing.Point(110, 42);
 			this.radioUp.Name = "radioUp";
+			this.radioUp.Size = new System.Drawing.Size(60, 20);
 			this.radioUp.TabIndex = 1;
 			this.radioUp.Text = "上へ";
 			// 
 			// radioDown
 			// 
-			this.radioDown.AutoSize = true;
 			this.radioDown.Location = new System.Drawing.Point(180, 42);
 			this.radioDown.Name = "radioDown";
+			this.radioDown.Size = new System.Drawing.Size(60, 20);
 			this.radioDown.TabIndex = 2;
 			this.radioDown.Text = "下へ";
 			// 

@@ -556,6 +556,7 @@ namespace DailyMemo
 		/* カレンダーがとじられたんで */
 		public void close_cal(){
 			toolCal.Checked = false;
+			カレンダーToolStripMenuItem.Checked = false;
 		}
 
 		private void Form1_SizeChanged(object sender, System.EventArgs e) {

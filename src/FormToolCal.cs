@@ -68,6 +68,7 @@ namespace DailyMemo
 			this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
 			this.Text = "カレンダー";
 			this.Load += new System.EventHandler(this.FormToolCal_Load);
+			this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FormToolCal_FormClosing);
 			this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormToolCal_FormClosed);
             this.LocationChanged += new System.EventHandler(FormToolCal_LocationChanged);
 			this.ResumeLayout(false);
@@ -213,6 +214,17 @@ namespace DailyMemo
                 fa.Save_Reg.SetValue("cal_pos_y", newPos.Y);
             }
         }
+
+		private void FormToolCal_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
+		{
+			// Closed by the user, the window is only hidden, so カレンダー表示 can show it again.
+			if(e.CloseReason == System.Windows.Forms.CloseReason.UserClosing)
+			{
+				e.Cancel = true;
+				this.Hide();
+				fa.close_cal();
+			}
+		}
 
         private void FormToolCal_FormClosed(object sender, System.Windows.Forms.FormClosedEventArgs e)
 		{
