@@ -262,6 +262,11 @@ namespace DailyMemo
 		}
 		//ファイルから読み込んで表示するメイン
 		public void DispByDate_thread(Object obj_data){
+			// Mono's controls are not thread-safe, so the body runs on the window's thread.
+			if(this.InvokeRequired){
+				this.Invoke(new System.Threading.ParameterizedThreadStart(this.DispByDate_thread),obj_data);
+				return;
+			}
 			Form1 frm;
 			frm = (Form1)obj_data;
 
@@ -917,6 +922,11 @@ namespace DailyMemo
 		/// moves by 2 so it reaches the Maximum of 2 set by the caller.
 		/// </summary>
 		private void text_save_thread(Object obj_data){
+			// Mono's controls are not thread-safe, so the body runs on the window's thread.
+			if(this.InvokeRequired){
+				this.Invoke(new System.Threading.ParameterizedThreadStart(this.text_save_thread),obj_data);
+				return;
+			}
 			Form1 frm;
 			frm = (Form1)obj_data;
 			if(change_text){
@@ -1295,10 +1305,13 @@ namespace DailyMemo
 				NoParamClallback check_focus = new NoParamClallback(frm.richTextBox1.Focus);
 				do{
 					frm.richTextBox1.Invoke(setfocus);
+					// Sessions run on the window's thread: focus arrives only as its messages are pumped.
+					Application.DoEvents();
 					Thread.Sleep(100);
 				}while(!(bool)frm.richTextBox1.Invoke(check_focus));
 			}
-			frm.Invoke(new MethodInvoker(wWaitWindow.Hide));
+			wWaitWindow.Visible = false;
+			wWaitWindow.Hide();
 		}
 		private void SessionEnd(Form1 frm){
 			switch(multi_mode){
