@@ -696,6 +696,8 @@ namespace DailyMemo
 			}
 			if(l_iEndPoint!=0){
 				l_iFoundPoint = richTextBox1.Find(search_str,0,l_iEndPoint,RichTextBoxFinds.Reverse);
+				// Mono's Find does not select the hit as Windows does, so it is selected here.
+				if(l_iFoundPoint>=0)richTextBox1.Select(l_iFoundPoint,search_str.Length);
 				// If Find left the selection unchanged, it found the current selection again; the
 				// range is shortened by one more and the search retried.
 				if((l_iCursorPoint==richTextBox1.SelectionStart)&&(l_iSelectLength == (int)richTextBox1.SelectedText.Length))
@@ -703,6 +705,7 @@ namespace DailyMemo
 					//検索文字長さを引いて再度
 					l_iEndPoint = l_iEndPoint -1;
 					l_iFoundPoint = richTextBox1.Find(search_str,0,l_iEndPoint,RichTextBoxFinds.Reverse);
+					if(l_iFoundPoint>=0)richTextBox1.Select(l_iFoundPoint,search_str.Length);
 				}
 				
 			}else{
@@ -752,6 +755,7 @@ namespace DailyMemo
 			}
 			if(l_iCursorPoint!=richTextBox1.Text.Length){
 				l_iFoundPoint = richTextBox1.Find(search_str,l_iCursorPoint,(RichTextBoxFinds.MatchCase));
+				if(l_iFoundPoint>=0)richTextBox1.Select(l_iFoundPoint,search_str.Length);
 			}else{
 				l_iFoundPoint = -1;
 			}
