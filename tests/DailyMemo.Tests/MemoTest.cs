@@ -48,6 +48,7 @@ namespace DailyMemo.Tests
 		}
 
 		static readonly BlockingCollection<Action> windowWork = new BlockingCollection<Action>();
+		static System.Windows.Forms.Timer answering;
 
 		static MemoTest()
 		{
@@ -78,6 +79,8 @@ namespace DailyMemo.Tests
 					{
 						failure = e;
 					}
+					if(answering != null)
+						answering.Dispose();
 					foreach(Form f in Application.OpenForms.Cast<Form>().ToArray())
 						f.Dispose();
 					done.Set();
@@ -142,20 +145,20 @@ namespace DailyMemo.Tests
 		/// <summary>Answers the next modal dialog from a timer, while ShowDialog runs.</summary>
 		protected static void Answer(Action<Form> answer)
 		{
-			System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
-			timer.Interval = 100;
-			timer.Tick += delegate {
+			answering = new System.Windows.Forms.Timer();
+			answering.Interval = 100;
+			answering.Tick += delegate {
 				foreach(Form dialog in Application.OpenForms)
 				{
 					if(dialog.Modal)
 					{
-						timer.Dispose();
+						answering.Dispose();
 						answer(dialog);
 						return;
 					}
 				}
 			};
-			timer.Start();
+			answering.Start();
 		}
 
 		protected static RichTextBox Box(Form1 f)
