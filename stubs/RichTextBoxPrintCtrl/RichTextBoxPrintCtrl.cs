@@ -1,7 +1,6 @@
 // Stand-in for the outside RichTextBoxPrintCtrl library, which no registry serves: a RichTextBox
 // that prints a range of its characters. Mono has no Win32 messages for a rich text box, so the
 // text is laid out with System.Drawing in the page's margin box, in the control's font.
-using System;
 using System.Drawing;
 using System.Drawing.Printing;
 
