@@ -262,9 +262,10 @@ namespace DailyMemo
 		}
 		//ファイルから読み込んで表示するメイン
 		public void DispByDate_thread(Object obj_data){
-			// Mono's controls are not thread-safe, so the body runs on the window's thread.
-			if(this.InvokeRequired){
-				this.Invoke(new System.Threading.ParameterizedThreadStart(this.DispByDate_thread),obj_data);
+			// Mono's controls are not thread-safe, so the body runs on the window's thread. The text
+			// box is asked, as the form's InvokeRequired is false under Mono while Load runs.
+			if(richTextBox1.InvokeRequired){
+				richTextBox1.Invoke(new System.Threading.ParameterizedThreadStart(this.DispByDate_thread),obj_data);
 				return;
 			}
 			Form1 frm;
@@ -926,9 +927,10 @@ namespace DailyMemo
 		/// moves by 2 so it reaches the Maximum of 2 set by the caller.
 		/// </summary>
 		private void text_save_thread(Object obj_data){
-			// Mono's controls are not thread-safe, so the body runs on the window's thread.
-			if(this.InvokeRequired){
-				this.Invoke(new System.Threading.ParameterizedThreadStart(this.text_save_thread),obj_data);
+			// Mono's controls are not thread-safe, so the body runs on the window's thread. The text
+			// box is asked, as the form's InvokeRequired is false under Mono while Load runs.
+			if(richTextBox1.InvokeRequired){
+				richTextBox1.Invoke(new System.Threading.ParameterizedThreadStart(this.text_save_thread),obj_data);
 				return;
 			}
 			Form1 frm;
