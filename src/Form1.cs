@@ -219,6 +219,9 @@ namespace DailyMemo
 			// Set last, so the toolbar moves made while restoring the layout above are not written
 			// back to the registry.
 			init = true;
+			// Mono lays the main strip out while it still takes its items to overflow, piling the
+			// buttons up; one more pass puts each in its place.
+			MainTool.PerformLayout();
 		}
 		public void create_filename(ref string out_file,System.DateTime date,bool rtf_flag){
 			create_filename_ex(ref out_file,date,false,rtf_flag);
@@ -525,6 +528,8 @@ namespace DailyMemo
 				res = fontDialog1.ShowDialog(this);
 				if(res == DialogResult.OK){
 					richTextBox1.SelectionFont = fontDialog1.Font;
+					// Mono raises no TextChanged for a change of font or colour, so it is counted here.
+					richTextBox1_TextChanged(sender,e);
 				}
 			}
 		}
@@ -536,7 +541,9 @@ namespace DailyMemo
 				res = colorDialog1.ShowDialog(this);
 				if(res == DialogResult.OK){
 					richTextBox1.SelectionColor = colorDialog1.Color;
-					toolStripForeCollor9.ForeColor = richTextBox1.SelectionColor;
+					richTextBox1_TextChanged(sender,e);
+					// Mono reads a keyboard selection's colour back wrong, so the chosen one is kept.
+					toolStripForeCollor9.ForeColor = colorDialog1.Color;
 					Save_Reg.SetValue("forecolor9",toolStripForeCollor9.ForeColor.ToArgb());
 				}
 			}
@@ -549,13 +556,15 @@ namespace DailyMemo
 				res = colorDialog1.ShowDialog(this);
 				if(res == DialogResult.OK){
 					richTextBox1.SelectionBackColor = colorDialog1.Color;
-					toolStripBackCollor9.BackColor = richTextBox1.SelectionBackColor;
+					richTextBox1_TextChanged(sender,e);
+					toolStripBackCollor9.BackColor = colorDialog1.Color;
 					Save_Reg.SetValue("backcolor9",toolStripBackCollor9.BackColor.ToArgb());
 				}
 			}
 		}
 		private void toolTemplate_Click(object sender, System.EventArgs e) {
-			richTextBox1.SelectedRtf = template;
+			// Mono fails on an empty SelectedRtf, which Windows takes as nothing to insert.
+			if(template != "")richTextBox1.SelectedRtf = template;
 		}
 
 
@@ -1164,18 +1173,22 @@ namespace DailyMemo
 
 		private void toolStripForeCollor1_Click(object sender, System.EventArgs e) {
 			richTextBox1.SelectionColor = toolStripForeCollor1.ForeColor;
+			richTextBox1_TextChanged(sender,e);
 		}
 
 		private void toolStripForeCollor2_Click(object sender, System.EventArgs e) {
 			richTextBox1.SelectionColor = toolStripForeCollor2.ForeColor;
+			richTextBox1_TextChanged(sender,e);
 		}
 
 		private void toolStripForeCollor3_Click(object sender, System.EventArgs e) {
 			richTextBox1.SelectionColor = toolStripForeCollor3.ForeColor;
+			richTextBox1_TextChanged(sender,e);
 		}
 
 		private void toolStripForeCollor9_Click(object sender, System.EventArgs e) {
 			richTextBox1.SelectionColor = toolStripForeCollor9.ForeColor;
+			richTextBox1_TextChanged(sender,e);
 		}
 
 		private void toolStripBackCollor1_MouseEnter(object sender, System.EventArgs e) {
@@ -1196,18 +1209,22 @@ namespace DailyMemo
 
 		private void toolStripBackCollor1_Click(object sender, System.EventArgs e) {
 			richTextBox1.SelectionBackColor = toolStripBackCollor1.BackColor;
+			richTextBox1_TextChanged(sender,e);
 		}
 
 		private void toolStripBackCollor2_Click(object sender, System.EventArgs e) {
 			richTextBox1.SelectionBackColor = toolStripBackCollor2.BackColor;
+			richTextBox1_TextChanged(sender,e);
 		}
 
 		private void toolStripBackCollor3_Click(object sender, System.EventArgs e) {
 			richTextBox1.SelectionBackColor = toolStripBackCollor3.BackColor;
+			richTextBox1_TextChanged(sender,e);
 		}
 
 		private void toolStripBackCollor9_Click(object sender, System.EventArgs e) {
 			richTextBox1.SelectionBackColor = toolStripBackCollor9.BackColor;
+			richTextBox1_TextChanged(sender,e);
 		}
 
 		/// <summary>

@@ -145,6 +145,9 @@ namespace DailyMemo.Tests
 		{
 			OnWindowThread(() => {
 				Form1 f = Start();
+				f.template = "";
+				Click(f, "toolTemplate");
+				Assert.Equal("", Box(f).Text);
 				f.template = @"{\rtf1 TPL}";
 				Box(f).Text = "ab";
 				Box(f).Select(1, 0);
@@ -212,6 +215,20 @@ namespace DailyMemo.Tests
 				Call(Get<ToolStripItem>(f, "toolStripBackCollor9"), "OnMouseEnter", EventArgs.Empty);
 				Call(f, "contextToolberMenu_Opening", null, new CancelEventArgs());
 				Assert.False(Get<ToolStripMenuItem>(f, "色を変更するToolStripMenuItem").Enabled);
+			});
+		}
+
+		[Fact]
+		public void PaletteColourCountsAsAnEditAndIsSaved()
+		{
+			OnWindowThread(() => {
+				WriteMemo(today, ".rtf", @"{\rtf1 plain}");
+				Setting("forecolor1", Color.Red.ToArgb());
+				Form1 f = Start();
+				Box(f).SelectAll();
+				Click(f, "toolStripForeCollor1");
+				Click(f, "ToolSave");
+				Assert.Contains(@"\red255\green0\blue0", File.ReadAllText(MemoPath(today, ".rtf")));
 			});
 		}
 

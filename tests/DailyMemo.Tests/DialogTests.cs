@@ -35,10 +35,14 @@ namespace DailyMemo.Tests
 		{
 			OnWindowThread(() => {
 				Form1 f = Start();
-				Box(f).Text = "colour";
+				Box(f).Text = "colour\nline";
+				Box(f).Select(0, 3);
+				Box(f).SelectionColor = Color.Blue;
 				Box(f).SelectAll();
-				Box(f).SelectionColor = Color.Red;
-				Answer(dialog => Press(dialog, "OK"));
+				Answer(dialog => {
+					Get<ColorDialog>(f, "colorDialog1").Color = Color.Red;
+					Press(dialog, "OK");
+				});
 				Click(f, "toolForeColor");
 				Assert.Equal(Color.Red.ToArgb(), Get<ToolStripItem>(f, "toolStripForeCollor9").ForeColor.ToArgb());
 				Assert.Equal(Color.Red.ToArgb(), f.Save_Reg.GetValue("forecolor9"));
