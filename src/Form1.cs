@@ -1012,10 +1012,10 @@ namespace DailyMemo
 		/// <summary>
 		/// Autosave runs only once LastChange is more than 5 seconds old. Key presses, text changes
 		/// and mouse movement all refresh LastChange, so an active user delays saving. timer_enable
-		/// stays false while a day is being loaded.
+		/// stays false while a day is being loaded, and no save starts inside another session.
 		/// </summary>
 		private void timer1_Tick(object sender, System.EventArgs e) {
-			if(this.timer_enable){
+			if(this.timer_enable && multi_mode == eMultiMode.SessionFinal){
 				if(this.ToolAutoSave.Checked){
 					System.DateTime nowTime = new System.DateTime(System.DateTime.Now.Ticks);
 					if((nowTime - LastChange) > System.TimeSpan.FromSeconds(5)){

@@ -111,6 +111,25 @@ namespace DailyMemo.Tests
 		}
 
 		[Fact]
+		public void AutosaveWaitsWhileAFindDialogIsOpen()
+		{
+			OnWindowThread(() => {
+				Form1 f = Start();
+				Box(f).Text = "one needle";
+				Box(f).Select(0, 0);
+				Answer(dialog => {
+					Set(f, "LastChange", DateTime.Now.AddSeconds(-6));
+					Call(f, "timer1_Tick", null, EventArgs.Empty);
+					Pump(() => !Get<System.Threading.Thread>(f, "FileThread").IsAlive);
+					Get<TextBox>(dialog, "textBox1").Text = "needle";
+					Get<Button>(dialog, "buttonOK").PerformClick();
+				});
+				Click(f, "menuFindDay");
+				Assert.Equal("needle", Box(f).SelectedText);
+			});
+		}
+
+		[Fact]
 		public void CalendarBoldsMemoDaysOpensAClickedDayAndHidesOnClose()
 		{
 			OnWindowThread(() => {
