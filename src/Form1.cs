@@ -1377,10 +1377,14 @@ namespace DailyMemo
 		}
 
 		private void menuPreview_Click(object sender, System.EventArgs e) {
+			// Mono's preview and print dialog leave their own controller on the document, and the
+			// other then prints through it; each starts again from the plain one.
+			this.printDocument1.PrintController = new StandardPrintController();
 			this.printPreviewDialog1.ShowDialog();
 		}
 
 		private void menuPrint_Click(object sender, System.EventArgs e) {
+			this.printDocument1.PrintController = new StandardPrintController();
 			if(this.printDialog1.ShowDialog() == DialogResult.OK)
 			{
 				this.printDocument1.Print();

@@ -17,7 +17,11 @@ namespace RichTextBoxPrintCtrl
 		{
 			string text = this.Text.Substring(charFrom, charTo - charFrom);
 			int fitted, lines;
-			using(StringFormat format = new StringFormat(StringFormatFlags.LineLimit))
+			// Mono's printer Graphics draws one unit to the point whatever its PageUnit says, and has
+			// an empty clip; there the page's 1/100 inch units are scaled to points.
+			if(e.Graphics.VisibleClipBounds.IsEmpty)
+				e.Graphics.ScaleTransform(0.72f, 0.72f);
+			using(StringFormat format = new StringFormat(StringFormatFlags.LineLimit | StringFormatFlags.NoClip))
 			{
 				e.Graphics.MeasureString(text, this.Font, e.MarginBounds.Size, format, out fitted, out lines);
 				e.Graphics.DrawString(text.Substring(0, fitted), this.Font, Brushes.Black, e.MarginBounds, format);
