@@ -466,7 +466,7 @@ namespace DailyMemo
 			if(a.DialogResult == System.Windows.Forms.DialogResult.OK){
 				directory_name = a.filename.Text;
 				Save_Reg.SetValue("dir",directory_name);
-				template = a.richTextBox1.Rtf;
+				template = rtf_unicode(a.richTextBox1);
 				Save_Reg.SetValue("temp",template);
 				this.DispByDate();
 			}
@@ -960,7 +960,7 @@ namespace DailyMemo
 						StreamWriter writer;
 						if(this.rtf){
 							writer = new StreamWriter(this.file_name,false,Encoding.ASCII);
-							writer.Write(this.richTextBox1.Rtf);
+							writer.Write(rtf_unicode(this.richTextBox1));
 						}else{
 							writer = new StreamWriter(this.file_name,false,Encoding.UTF8);
 							writer.Write(this.richTextBox1.Text);
@@ -993,6 +993,26 @@ namespace DailyMemo
 					SessionEnd(frm);
 					break;
 			}
+		}
+
+		/// <summary>
+		/// Mono's RichTextBox writes a character above U+00FF as \' with 3 or 4 hex digits, which
+		/// no reader takes back (\' takes two), so such a character is written as RTF's \uN? here.
+		/// Each non-ASCII character of the text stands, in order, as one \' escape in the body.
+		/// </summary>
+		private string rtf_unicode(RichTextBox box){
+			string rtf = box.Rtf;
+			int pos = rtf.IndexOf("\\pard");
+			foreach(char c in box.Text){
+				if(c > 0x7F){
+					pos = rtf.IndexOf("\\'",pos);
+					if(c > 0xFF){
+						rtf = rtf.Remove(pos,2 + ((int)c).ToString("X").Length).Insert(pos,"\\u" + (short)c + "?");
+					}
+					pos += 2;
+				}
+			}
+			return rtf;
 		}
 
 		private void ColorTool_LocationChanged(object sender, System.EventArgs e) {

@@ -39,6 +39,20 @@ namespace DailyMemo.Tests
 		}
 
 		[Fact]
+		public void JapaneseTextInAnRtfMemoSurvivesASaveAndAVisit()
+		{
+			OnWindowThread(() => {
+				Form1 f = Start();
+				Box(f).Text = "日本語のメモ\n¥1000 ×10";
+				Click(f, "menuSave");
+				Assert.Contains(@"\u26085?", File.ReadAllText(MemoPath(today, ".rtf")));
+				Click(f, "toolGoDay");
+				Click(f, "toolBackDay");
+				Assert.Equal("日本語のメモ\n¥1000 ×10", Box(f).Text.TrimEnd());
+			});
+		}
+
+		[Fact]
 		public void EmptiedMemoDeletesItsFile()
 		{
 			OnWindowThread(() => {
