@@ -17,10 +17,11 @@ namespace RichTextBoxPrintCtrl
 		{
 			string text = this.Text.Substring(charFrom, charTo - charFrom);
 			int fitted, lines;
-			// Mono's printer Graphics draws one unit to the point whatever its PageUnit says, and has
-			// an empty clip; there the page's 1/100 inch units are scaled to points.
+			// Mono's printer Graphics, kept from page to page, draws one unit to the point whatever its
+			// PageUnit says and has an empty clip: there the page's 1/100 inch units are set to points.
+			// Its clip of a layout box falls short of the box, so the lines that fit are drawn unclipped.
 			if(e.Graphics.VisibleClipBounds.IsEmpty)
-				e.Graphics.ScaleTransform(0.72f, 0.72f);
+				e.Graphics.Transform = new System.Drawing.Drawing2D.Matrix(0.72f, 0, 0, 0.72f, 0, 0);
 			using(StringFormat format = new StringFormat(StringFormatFlags.LineLimit | StringFormatFlags.NoClip))
 			{
 				e.Graphics.MeasureString(text, this.Font, e.MarginBounds.Size, format, out fitted, out lines);
