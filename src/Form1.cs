@@ -863,8 +863,8 @@ namespace DailyMemo
 		}
 		/// <summary>
 		/// The first close is always cancelled. It saves settings and starts the save thread in
-		/// Exit mode, and SessionEnd then calls Close again; because multi_mode is Exit by then,
-		/// that second close is let through.
+		/// Exit mode, and SessionEnd then calls Close again, unless the memo could not be written;
+		/// because multi_mode is Exit by then, that second close is let through.
 		/// </summary>
 		private void Form1_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e) {
 			if(multi_mode != eMultiMode.Exit){
@@ -973,11 +973,21 @@ namespace DailyMemo
 					}
 					catch(System.Exception fileerror){
 						System.Windows.Forms.MessageBox.Show(frm,fileerror.Message,"ファイルエラー");
+						// The edit stays, still unsaved, on the day its file is named for: the session
+						// ends there as a plain save, with no other day loaded and no close; a search of
+						// this day alone goes on. Autosave tries again after 5 more idle seconds.
+						change_text = true;
+						LastChange = new DateTime(DateTime.Now.Ticks);
+						if(frm.multi_mode != eMultiMode.Seach || search_param_year != 0){
+							frm.multi_mode = eMultiMode.Save;
+							DispDate = DateTime.ParseExact(file_name.Substring(file_name.Length - 12,8),"yyyyMMdd",null);
+							changecal(frm);
+						}
 					}
 					toolStripProgressBar1.Value += 1;
 				}
 				if(cal != null){
-					cal._boldedDate = new DateTime(DispDate.Year-1,DispDate.Month,DispDate.Day);
+					cal._boldedDate = DispDate.AddYears(-1);
 				}
 			}else{
 				toolStripProgressBar1.Value += 2;

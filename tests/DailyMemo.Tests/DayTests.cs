@@ -35,6 +35,11 @@ namespace DailyMemo.Tests
 				Assert.Equal("", Box(f).Text);
 				Click(f, "toolBackDay");
 				Assert.Equal("saved text", Box(f).Text.TrimEnd());
+				f.DispDate = new DateTime(2028, 2, 28);
+				Click(f, "toolGoDay");
+				Box(f).Text = "leap day";
+				Click(f, "menuSave");
+				Assert.True(File.Exists(MemoPath(new DateTime(2028, 2, 29), ".rtf")));
 			});
 		}
 
@@ -73,6 +78,16 @@ namespace DailyMemo.Tests
 				Click(f, "menuGoDay");
 				Assert.True(File.Exists(MemoPath(today, ".rtf")));
 				Assert.Equal(today.AddDays(1), f.DispDate);
+				// A day whose file cannot be written keeps its edit, unsaved, and is not left.
+				Box(f).Text = "kept";
+				Directory.CreateDirectory(MemoPath(today.AddDays(1), ".rtf"));
+				Answer(dialog => dialog.Close());
+				Click(f, "menuGoDay");
+				Assert.Equal(today.AddDays(1), f.DispDate);
+				Assert.Equal("kept", Box(f).Text);
+				Directory.Delete(MemoPath(today.AddDays(1), ".rtf"));
+				Click(f, "menuSave");
+				Assert.Contains("kept", File.ReadAllText(MemoPath(today.AddDays(1), ".rtf")));
 			});
 		}
 
@@ -271,6 +286,11 @@ namespace DailyMemo.Tests
 			OnWindowThread(() => {
 				Form1 f = Start();
 				Box(f).Text = "last words";
+				Directory.CreateDirectory(MemoPath(today, ".rtf"));
+				Answer(dialog => dialog.Close());
+				Click(f, "menuExit");
+				Assert.False(f.IsDisposed);
+				Directory.Delete(MemoPath(today, ".rtf"));
 				Get<ToolStripItem>(f, "menuExit").PerformClick();
 				Pump(() => f.IsDisposed);
 				Assert.Contains("last words", File.ReadAllText(MemoPath(today, ".rtf")));
