@@ -77,15 +77,15 @@ namespace DailyMemo
 			Save_Reg = Registry.CurrentUser.CreateSubKey("Software\\DorriRix\\DailyMemo") ;
 
 			Cal_p = new Point();
-			Cal_p.X = (int)Save_Reg.GetValue("cal_pos_x",(object)0);
-			Cal_p.Y = (int)Save_Reg.GetValue("cal_pos_y",(object)0);
+			Cal_p.X = (int)Save_Reg.GetValue("cal_pos_x",0);
+			Cal_p.Y = (int)Save_Reg.GetValue("cal_pos_y",0);
 		}
 		private void Form1_Load(object sender, System.EventArgs e) {
 			//
 			// 追加するコンストラクタ コード
 			//
 			//レジストリ読み込み
-			autosave = (int)Save_Reg.GetValue("AutoSave",(object)1);
+			autosave = (int)Save_Reg.GetValue("AutoSave",1);
 			if(autosave == 1){
 				ToolAutoSave.Checked = true;
 			}
@@ -94,7 +94,7 @@ namespace DailyMemo
 			}
 			this.MenuAutoSave.Checked = ToolAutoSave.Checked;
 
-			int i = (int)Save_Reg.GetValue("text_ret",(object)0);
+			int i = (int)Save_Reg.GetValue("text_ret",0);
 			if(i == 1){
 				toolTextReturn.Checked = true;
 			} else {
@@ -104,39 +104,39 @@ namespace DailyMemo
 			// Applies the restored word-wrap state; setting Checked alone does not change
 			// WordWrap.
 			toolTextReturn_Click(this,e2);
-			directory_name = (string)Save_Reg.GetValue("dir",(object)(System.IO.Directory.GetCurrentDirectory()));
-			template = (string)Save_Reg.GetValue("temp",(object)("")); 
+			directory_name = (string)Save_Reg.GetValue("dir",System.IO.Directory.GetCurrentDirectory());
+			template = (string)Save_Reg.GetValue("temp",""); 
 
 			// -1 marks "never saved"; then the designer position and size are kept.
-			Point p = new Point((int)Save_Reg.GetValue("left",(object)(-1)),(int)Save_Reg.GetValue("top",(object)(-1)));
+			Point p = new Point((int)Save_Reg.GetValue("left",-1),(int)Save_Reg.GetValue("top",-1));
 			if(p.X != -1)
 			{
 				Location = p;
 			}
-			Size s = new Size((int)Save_Reg.GetValue("cx",(object)(-1)),(int)Save_Reg.GetValue("cy",(object)(-1)));
+			Size s = new Size((int)Save_Reg.GetValue("cx",-1),(int)Save_Reg.GetValue("cy",-1));
 			if(s.Height != -1)
 			{
 				Size = s;
 			}
 			bool use;
 
-			use = (1== (int)Save_Reg.GetValue("maintool",(object)(1)));
+			use = (1== (int)Save_Reg.GetValue("maintool",1));
 			MainTool.Visible = use;
-			use = (1== (int)Save_Reg.GetValue("colortool",(object)(1)));
+			use = (1== (int)Save_Reg.GetValue("colortool",1));
 			ColorTool.Visible = use;
 
 			// Missing colors default to opaque black for the foreground slots, and to -1,
 			// opaque white, for the background slots.
-			toolStripForeCollor1.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor1",(object)(-16777216)));
-			toolStripForeCollor2.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor2",(object)(-16777216)));
-			toolStripForeCollor3.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor3",(object)(-16777216)));
-			toolStripForeCollor9.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor9",(object)(-16777216)));
-			toolStripBackCollor1.BackColor = Color.FromArgb((int)Save_Reg.GetValue("backcolor1",(object)(-1)));
-			toolStripBackCollor2.BackColor = Color.FromArgb((int)Save_Reg.GetValue("backcolor2",(object)(-1)));
-			toolStripBackCollor3.BackColor = Color.FromArgb((int)Save_Reg.GetValue("backcolor3",(object)(-1)));
-			toolStripBackCollor9.BackColor = Color.FromArgb((int)Save_Reg.GetValue("backcolor9",(object)(-1)));
+			toolStripForeCollor1.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor1",-16777216));
+			toolStripForeCollor2.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor2",-16777216));
+			toolStripForeCollor3.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor3",-16777216));
+			toolStripForeCollor9.ForeColor = Color.FromArgb((int)Save_Reg.GetValue("forecolor9",-16777216));
+			toolStripBackCollor1.BackColor = Color.FromArgb((int)Save_Reg.GetValue("backcolor1",-1));
+			toolStripBackCollor2.BackColor = Color.FromArgb((int)Save_Reg.GetValue("backcolor2",-1));
+			toolStripBackCollor3.BackColor = Color.FromArgb((int)Save_Reg.GetValue("backcolor3",-1));
+			toolStripBackCollor9.BackColor = Color.FromArgb((int)Save_Reg.GetValue("backcolor9",-1));
 
-			i = (int)Save_Reg.GetValue("col_pos",(object)0);
+			i = (int)Save_Reg.GetValue("col_pos",0);
 			switch(i){
 			case 1:
 				ColorTool.Parent = this.toolStripContainer1.LeftToolStripPanel;
@@ -148,9 +148,9 @@ namespace DailyMemo
 				ColorTool.Parent = this.toolStripContainer1.RightToolStripPanel;
 				break;
 			}
-			Point p_col = new Point((int)Save_Reg.GetValue("col_left",(object)(3)),(int)Save_Reg.GetValue("col_top",(object)(25)));
+			Point p_col = new Point((int)Save_Reg.GetValue("col_left",3),(int)Save_Reg.GetValue("col_top",25));
 			
-			int i_main = (int)Save_Reg.GetValue("main_pos",(object)0);
+			int i_main = (int)Save_Reg.GetValue("main_pos",0);
 			switch(i_main){
 			case 1:
 				MainTool.Parent = this.toolStripContainer1.LeftToolStripPanel;
@@ -162,7 +162,7 @@ namespace DailyMemo
 				MainTool.Parent = this.toolStripContainer1.RightToolStripPanel;
 				break;
 			}
-			Point p_main = new Point((int)Save_Reg.GetValue("main_left",(object)(3)),(int)Save_Reg.GetValue("main_top",(object)(0)));
+			Point p_main = new Point((int)Save_Reg.GetValue("main_left",3),(int)Save_Reg.GetValue("main_top",0));
 			// When both strips share one panel, the one further along (larger Y on horizontal
 			// panels, larger X on vertical ones) is placed after the other. Each is set again so
 			// its row order holds, and LocationChanged fires.
@@ -202,7 +202,7 @@ namespace DailyMemo
 			cal = new FormToolCal();
 			cal.Owner = this;
 			cal._fa = this;
-			dispcal = (int)Save_Reg.GetValue("Cal",(object)(1));
+			dispcal = (int)Save_Reg.GetValue("Cal",1);
 			if(dispcal == 1){
 				toolCal.Checked = true;
 			} else {
@@ -692,9 +692,9 @@ namespace DailyMemo
 		private void text_search_back(int years)
 		{
 			//下準備 result得る
-			int l_iCursorPoint = (int)richTextBox1.SelectionStart ;
-			int l_iSelectLength = (int)richTextBox1.SelectedText.Length;
-			int l_iEndPoint = (int)richTextBox1.SelectionStart + richTextBox1.SelectedText.Length;
+			int l_iCursorPoint = richTextBox1.SelectionStart ;
+			int l_iSelectLength = richTextBox1.SelectedText.Length;
+			int l_iEndPoint = richTextBox1.SelectionStart + richTextBox1.SelectedText.Length;
 			int l_iFoundPoint;
 			//選択文字＝検索文字の場合
 			if(richTextBox1.SelectedText == this.search_str){
@@ -710,7 +710,7 @@ namespace DailyMemo
 				if(l_iFoundPoint>=0)richTextBox1.Select(l_iFoundPoint,search_str.Length);
 				// If Find left the selection unchanged, it found the current selection again; the
 				// range is shortened by one more and the search retried.
-				if((l_iCursorPoint==richTextBox1.SelectionStart)&&(l_iSelectLength == (int)richTextBox1.SelectedText.Length))
+				if((l_iCursorPoint==richTextBox1.SelectionStart)&&(l_iSelectLength == richTextBox1.SelectedText.Length))
 				{
 					//検索文字長さを引いて再度
 					l_iEndPoint = l_iEndPoint -1;
@@ -756,8 +756,8 @@ namespace DailyMemo
 		private void text_search_forward(int years)
 		{
 			//下準備 result得る
-			int l_iCursorPoint = (int)richTextBox1.SelectionStart ;
-			int l_iSelectLength = (int)richTextBox1.SelectedText.Length;
+			int l_iCursorPoint = richTextBox1.SelectionStart ;
+			int l_iSelectLength = richTextBox1.SelectedText.Length;
 			int l_iFoundPoint;
 			//選択文字＝検索文字の場合
 			if(richTextBox1.SelectedText == this.search_str){
