@@ -100,10 +100,9 @@ namespace DailyMemo
 			} else {
 				toolTextReturn.Checked = false;
 			}
-			System.EventArgs e2 = new EventArgs();
 			// Applies the restored word-wrap state; setting Checked alone does not change
 			// WordWrap.
-			toolTextReturn_Click(this,e2);
+			toolTextReturn_Click(this,EventArgs.Empty);
 			directory_name = (string)Save_Reg.GetValue("dir",System.IO.Directory.GetCurrentDirectory());
 			template = (string)Save_Reg.GetValue("temp",""); 
 
@@ -208,10 +207,9 @@ namespace DailyMemo
 			} else {
 				toolCal.Checked = false;
 			}
-			System.EventArgs e1 = new EventArgs();
 			// Shows or hides the calendar to match the restored setting and keeps the menu item in
 			// step.
-			toolCal_Click(toolCal, e1);
+			toolCal_Click(toolCal, EventArgs.Empty);
 			timer1.Start();
 
 			this.DispByDate();
@@ -274,7 +272,6 @@ namespace DailyMemo
 			Form1 frm;
 			frm = (Form1)obj_data;
 
-			System.IO.Directory.GetCurrentDirectory();
 			statusBarKOUSIN.Text = "";
 
 			richTextBox1.Rtf = "{\\rtf1}";
@@ -730,8 +727,6 @@ namespace DailyMemo
 			}else{
 				//次の月を表示
 				DispDate = FindNextDate(DispDate,this._dtSearchParam_max_date,-1);
-				this.DispDate.ToString();
-				this._dtSearchParam_max_date.ToString();
 				if(DispDate>this._dtSearchParam_max_date){
 					//ファイルから読み込んで表示
 					this.toolStripProgressBar1.Maximum = 3;
@@ -741,8 +736,7 @@ namespace DailyMemo
 				}else{
 					this.statusBarPanel1.Text = "";
 					//messageBox
-					SystemSound sound_hazard = SystemSounds.Beep;
-					sound_hazard.Play();
+					SystemSounds.Beep.Play();
 					if(DispDate == this._dtSearchParam_temp_date){
 						multi_mode = eMultiMode.SessionFinal;
 						SessionClosing(this);
@@ -795,8 +789,7 @@ namespace DailyMemo
 			}else{
 				this.statusBarPanel1.Text = "";
 				//messageBox
-				SystemSound sound_hazard = SystemSounds.Beep;
-				sound_hazard.Play();
+				SystemSounds.Beep.Play();
 				if(DispDate == this._dtSearchParam_temp_date){
 					multi_mode = eMultiMode.SessionFinal;
 					SessionClosing(this);
@@ -953,7 +946,6 @@ namespace DailyMemo
 					}
 				}else{
 					toolStripProgressBar1.Value += 1;
-					System.IO.Directory.GetCurrentDirectory();
 					System.IO.Directory.CreateDirectory(directory_name + "\\" + DispDate.Year.ToString());
 
 					try{
