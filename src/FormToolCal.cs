@@ -3,7 +3,7 @@ using System;
 namespace DailyMemo
 {
 	/// <summary>
-	/// Summary description for ToolCal.
+	/// Summary description for FormToolCal.
 	/// </summary>
 	public class FormToolCal : System.Windows.Forms.Form
 	{
